@@ -14,7 +14,7 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
     }
 
     /// <summary>
-    /// This works like the level 8 stop zone but writes to Level4Manager. movingTowardsNext 1 or 2
+    /// This works like the level 8 stop zone and writes to Level8Manager. movingTowardsNext 1 or 2
     /// selects the second-pillar or last-stop field, and 11 or 22 mark this stop and the back stop.
     /// </summary>
     void OnTriggerEnter(Collider other)
@@ -23,24 +23,24 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
         {
             // Deactivation is final, so no later branch of this zone can fire.
             gameObject.SetActive(false);
-            Level4Manager.constructorReach = 22;
+            Level8Manager.constructorReach = 22;
             Forward.backHit = 1;
             Forward.bridgeConstBkwd = 0;
             TyreRotate.tyreBackward = 0;
         }
         else if (other.gameObject.CompareTag("Constructor"))
         {
-            if (Level4Manager.movingTowardsNext == 1)
+            if (Level8Manager.movingTowardsNext == 1)
             {
-                Level4Manager.constructorReachToSecondPillar = 11;
+                Level8Manager.constructorReachToSecondPillar = 11;
             }
-            else if (Level4Manager.movingTowardsNext == 2)
+            else if (Level8Manager.movingTowardsNext == 2)
             {
-                Level4Manager.FirstBridgeLastStop = 12;
+                Level8Manager.FirstBridgeLastStop = 12;
             }
             else
             {
-                Level4Manager.constructorReach = 11;
+                Level8Manager.constructorReach = 11;
             }
             // Disabling the collider keeps one entry from being recorded twice. Forward.hit = 1
             // halts forward motion in Forward.Update.
@@ -53,22 +53,22 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
         else if (other.gameObject.name == "rodassemblyHead")
         {
 
-            if (Level4Manager.movingTowardsNext == 1)
+            if (Level8Manager.movingTowardsNext == 1)
             {
 
                 print("rodAssemblySecondPoint 11");
-                Level4Manager.rodAssemblySecondPoint = 11;
+                Level8Manager.rodAssemblySecondPoint = 11;
                 ParentChild.assemblyReach = 1;
             }
-            else if (Level4Manager.movingTowardsNext == 2)
+            else if (Level8Manager.movingTowardsNext == 2)
             {
                 // Stage 2 does not set ParentChild.assemblyReach. The value 11 here and 12 for the
                 // constructor tell apart which object arrived.
-                Level4Manager.FirstBridgeLastStop = 11;
+                Level8Manager.FirstBridgeLastStop = 11;
             }
             else
             {
-                Level4Manager.rodAssemblyReach = 11;
+                Level8Manager.rodAssemblyReach = 11;
                 ParentChild.assemblyReach = 1;
             }
 
@@ -77,7 +77,7 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
         }
         else if (other.gameObject.CompareTag("HydrulicDown"))
         {
-            Level4Manager.HydrulicPressDone = 11;
+            Level8Manager.HydrulicPressDone = 11;
             gameObject.GetComponent<BoxCollider>().enabled = false;
             gameObject.GetComponent<MeshRenderer>().enabled = false;
             HyrulicDown.down = 0;
@@ -86,7 +86,7 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
         else if (other.gameObject.CompareTag("ConstructorBridge"))
         {
             gameObject.SetActive(false);
-            Level4Manager.correctBridgeOn = 11;
+            Level8Manager.correctBridgeOn = 11;
         }
     }
 }

@@ -17,13 +17,11 @@ public class Level8BridgeConstructorStop : MonoBehaviour {
         {
 
             
-            // With movingTowardsNext 1, both constructorReachToSecondPillar and constructorReach
-            // are set, because the else belongs only to the == 2 test.
             if (Level8Manager.movingTowardsNext == 1)
             {
                 Level8Manager.constructorReachToSecondPillar = 1;
             }
-            if (Level8Manager.movingTowardsNext == 2)
+            else if (Level8Manager.movingTowardsNext == 2)
             {
                 Level8Manager.FirstBridgeLastStop = 1;
             }
