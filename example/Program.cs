@@ -42,6 +42,7 @@ public static class Program
     static void Show(LevelManage selection)
     {
         Console.WriteLine("  " + selection.LModeText.text + ", coins: " + selection.score.text);
-        Console.WriteLine("  unlocked level buttons: " + string.Join(" ", Enumerable.Range(1, 11).Where(i => selection.LevelButtons[i].interactable)));
+        string unlocked = string.Join(" ", Enumerable.Range(1, 11).Where(i => selection.LevelButtons[i].interactable));
+        Console.WriteLine("  unlocked level buttons: " + (unlocked == string.Empty ? "none" : unlocked));
     }
 }
