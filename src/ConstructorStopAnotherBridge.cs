@@ -14,8 +14,9 @@ public class ConstructorStopAnotherBridge : MonoBehaviour
     }
 
     /// <summary>
-    /// This works like the level 8 stop zone and writes to Level8Manager. movingTowardsNext 1 or 2
-    /// selects the second-pillar or last-stop field, and 11 or 22 mark this stop and the back stop.
+    /// The same stop zone as ConstructorReach_NextBridge, writing to Level8Manager. movingTowardsNext
+    /// 1 or 2 selects the second-pillar or last-stop field, and 11 or 22 mark this stop and the back
+    /// stop.
     /// </summary>
     void OnTriggerEnter(Collider other)
     {
