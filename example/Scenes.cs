@@ -2,6 +2,7 @@
 // game's own scripts and the engine stand-in's placeholders, and plays the bridge level as a player
 // would, reporting each contact as the engine would when the moving part reaches its stop.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -103,7 +104,7 @@ public class BridgeChapter : Chapter1
         }
     }
 
-    static void Zones<T>(System.Collections.Generic.IEnumerable<GameObject> stops) where T : MonoBehaviour, new()
+    static void Zones<T>(IEnumerable<GameObject> stops) where T : MonoBehaviour, new()
     {
         foreach (GameObject stop in stops)
         {
