@@ -665,7 +665,7 @@ public class Level8Manager : MonoBehaviour {
 			HydrulicUpSound.gameObject.SetActive (false);
 			BridgePosition[bridgeCounter].gameObject.SetActive(false);
 			Bridges[bridgeCounter].gameObject.SetActive (true);
-			InternalConstBridge.gameObject.SetActive (false);
+			InternalSmallConstBridge.gameObject.SetActive (false);
 			BridgeDownbtn.gameObject.SetActive (false);
 			BridgeUpbtn.gameObject.SetActive (false);
 			BridgeDown.down = 0;

@@ -22,6 +22,7 @@ public class BridgeTests : GameTest
 
         chapter.Play();
         Assert.True(chapter.manager.Bridges.All(b => b.activeSelf));
+        Assert.False(chapter.manager.InternalSmallConstBridge.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("Level19"));
         Assert.Equal(200 - 2000, PlayerPrefs.GetInt("Score"));
         Assert.True(chapter.complete.LevelCompletePanel.activeSelf);
