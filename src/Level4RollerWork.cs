@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Level4RollerWork : MonoBehaviour
 {
-    int arr;
+    int concreteIndex;
     public static int carSelectionTimeStart;
     public static int allCarStop;
     public GameObject[] cameras;
@@ -23,19 +23,19 @@ public class Level4RollerWork : MonoBehaviour
     {
         carSelect = 0;
         carSelectionTimeStart = 0;
-        arr = 0;
+        concreteIndex = 0;
         
     }
     void Update()
     {
        
-        // Each collision signal reveals the next Concrete piece in array order; arr is never
-        // bounded, so more signals than Concrete entries would index past the end.
+        // Each collision signal reveals the next Concrete piece in array order; concreteIndex is
+        // never bounded, so more signals than Concrete entries would index past the end.
         if (collide == 1)
         {
-            Concrete[arr].gameObject.SetActive(true);
-            print(arr);
-            arr = arr + 1;
+            Concrete[concreteIndex].gameObject.SetActive(true);
+            print(concreteIndex);
+            concreteIndex = concreteIndex + 1;
             
             collide = 0;
         }
